@@ -31,14 +31,20 @@ public class Fader : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
+		alpha = Mathf.Clamp01(alpha + fadeDir * fadeSpeed * Time.deltaTime);
+		GUI.color = new Color(1, 1, 1, alpha);
+		GUI.depth = drawDepth;
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
 	}
 
 	public virtual void fadeIn()
 	{
+		fadeDir = -1;
 	}
 
 	public virtual void fadeOut()
 	{
+		fadeDir = 1;
 	}
 
 	public virtual void Awake()

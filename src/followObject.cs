@@ -20,6 +20,8 @@ public class followObject : MonoBehaviour
 	/// </summary>
 	public virtual void LateUpdate()
 	{
+		if (ah != null)
+			transform.position = ah.transform.position;
 	}
 
 	public virtual void Main()
