@@ -28,10 +28,24 @@ public class confirmmenu_06 : MonoBehaviour
 
 	public virtual void Update()
 	{
+		guiAlpha = Mathf.Clamp01(guiAlpha + (isLoading ? -Time.deltaTime : Time.deltaTime));
+		if (isLoading && guiAlpha == 0)
+			Application.LoadLevel("race");
 	}
 
 	public virtual void OnGUI()
 	{
+		GUI.skin = gSkin;
+		GUI.color = new Color(1, 1, 1, guiAlpha);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), backdrop);
+		if (isLoading)
+		{
+			GUILayout.Label("Loading...");
+			return;
+		}
+		isLoading = GUILayout.Button("Go");
+		if (GUILayout.Button("Back"))
+			Application.LoadLevel("startmenu_00");
 	}
 
 	public virtual void Main()

@@ -37,18 +37,41 @@ public class startmenu_00 : MonoBehaviour
 
 	public virtual void Awake()
 	{
+		DisplayModel(PlayerPrefs.GetInt("SelectedPlayer"));
 	}
 
 	public virtual void DisplayModel(int _index)
 	{
+		var models = new[] { PlayerModel0, PlayerModel1, PlayerModel2, PlayerModel3 };
+		for (var i = 0; i < models.Length; i++)
+			models[i].gameObject.active = i == _index;
+		gPlayerName.text = models[_index].name;
+		PlayerPrefs.SetInt("SelectedPlayer", _index);
 	}
 
 	public virtual void Update()
 	{
+		guiAlpha = Mathf.Clamp01(guiAlpha + (isLoading ? -Time.deltaTime : Time.deltaTime));
+		if (isLoading && guiAlpha == 0)
+			Application.LoadLevel("confirmmenu_06");
 	}
 
 	public virtual void OnGUI()
 	{
+		GUI.skin = gSkin;
+		GUI.color = new Color(1, 1, 1, guiAlpha);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), backdrop);
+		if (isLoading)
+		{
+			GUILayout.Label("Loading...");
+			return;
+		}
+		var index = PlayerPrefs.GetInt("SelectedPlayer");
+		if (GUILayout.Button("<"))
+			DisplayModel((index + 3) % 4);
+		if (GUILayout.Button(">"))
+			DisplayModel((index + 1) % 4);
+		isLoading = GUILayout.Button("Play");
 	}
 
 	public virtual void Main()
