@@ -1,5 +1,4 @@
-// The example start: plays the engine's part. It builds each level's objects as its scene would,
-// then runs a frame for each line read: a script's method with its argument, or a button's label.
+// The example start: plays the engine, building a level and running a frame a line.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +11,7 @@ public static class Program
 	public static void Main()
 	{
 		Load("startmenu_00");
-		for (string line; (line = Console.ReadLine()) != null; )
+		while (Console.ReadLine() is { } line)
 			Frame(line);
 	}
 
@@ -21,60 +20,61 @@ public static class Program
 		Console.WriteLine("== " + name);
 		Application.loadedLevelName = name;
 		Application.next = null;
-		Level = new List<GameObject>();
+		Level = new();
 		var main = New(name);
 		if (name == "startmenu_00")
 		{
-			var menu = main.AddComponent<startmenu_00>();
-			menu.gSkin = new GUISkin();
-			menu.backdrop = new Texture2D { name = "backdrop" };
-			menu.gPlayerName = New("name").AddComponent<GUIText>();
-			var riders = Array.ConvertAll(new[] { "Alex", "Mia", "Tom", "Zoe" }, rider => New(rider).transform);
-			menu.PlayerModel0 = riders[0];
-			menu.PlayerModel1 = riders[1];
-			menu.PlayerModel2 = riders[2];
-			menu.PlayerModel3 = riders[3];
+			var menu = Add<startmenu_00>(main);
+			menu.PlayerModel0 = New("Alex").transform;
+			menu.PlayerModel1 = New("Mia").transform;
+			menu.PlayerModel2 = New("Tom").transform;
+			menu.PlayerModel3 = New("Zoe").transform;
 		}
 		if (name == "confirmmenu_06")
-		{
-			var menu = main.AddComponent<confirmmenu_06>();
-			menu.gSkin = new GUISkin();
-			menu.backdrop = new Texture2D { name = "backdrop" };
-		}
+			Add<confirmmenu_06>(main);
 		if (name == "race")
 		{
-			var rider = New("rider");
-			New("camera").AddComponent<followObject>().ah = rider;
-			var hud = main.AddComponent<SnowboarderHud>();
-			hud.gSkin = new GUISkin();
-			hud.HudBlackBandImage = main.AddComponent<GUITexture>();
-			hud.HudPadImage = main.AddComponent<GUITexture>();
-			hud.HudSnowImage = main.AddComponent<GUITexture>();
-			hud.m_SoundAudioSource = main.AddComponent<AudioSource>();
-			hud.m_CancelClip = new AudioClip { name = "cancel" };
-			hud.m_ValidateClip = new AudioClip { name = "validate" };
-			hud.m_SelectionChangeClip = new AudioClip { name = "selection" };
-			hud.m_ScoreLoopEndofRaceClip = new AudioClip { name = "score loop" };
+			Add<SnowboarderHud>(main);
+			Add<followObject>(New("camera")).ah = New("rider");
 		}
-		main.AddComponent<Fader>().fadeOutTexture = new Texture2D { name = "fade" };
-		foreach (var method in new[] { "Awake", "Start" })
-			foreach (var g in Level)
-				g.SendMessage(method);
+		Add<Fader>(main);
+		Send("Awake", "Start");
 	}
 
 	public static void Frame(string line)
 	{
-		Console.WriteLine("--");
 		Time.deltaTime = 0.125f * Time.timeScale;
 		Time.time += Time.deltaTime;
 		var words = line.Split(' ');
-		GUI.pressed = line != "" && Level.Count(g => g.SendMessage(words[0], words.Length > 1 ? words[1] : null)) == 0 ? line : null;
-		foreach (var method in new[] { "Update", "LateUpdate", "OnGUI" })
+		Level.ForEach(g => g.SendMessage(words[0], words.ElementAtOrDefault(1)));
+		GUI.pressed = line;
+		Send("Update", "LateUpdate", "OnGUI");
+		if (Application.next != null)
+			Load(Application.next);
+	}
+
+	static void Send(params string[] methods)
+	{
+		foreach (var method in methods)
 			foreach (var g in Level)
 				if (g.active)
 					g.SendMessage(method);
-		if (Application.next != null)
-			Load(Application.next);
+	}
+
+	// Fills art, sound and GUI fields with blank placeholders.
+	static T Add<T>(GameObject g) where T : MonoBehaviour
+	{
+		var script = (T)g.AddComponent(typeof(T));
+		foreach (var field in typeof(T).GetFields())
+		{
+			var type = field.FieldType;
+			if (type.IsSubclassOf(typeof(UnityEngine.Object)))
+				field.SetValue(script, Activator.CreateInstance(type));
+			if (type.IsSubclassOf(typeof(Component)) && type != typeof(Transform))
+				field.SetValue(script, g.AddComponent(type));
+			(field.GetValue(script) as UnityEngine.Object)?.name = field.Name;
+		}
+		return script;
 	}
 
 	static GameObject New(string name)

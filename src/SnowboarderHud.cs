@@ -1,4 +1,7 @@
+using System;
+using System.Reflection;
 using UnityEngine;
+using static HUD_MODE;
 
 /// <summary>
 /// The HUD shows one of these screens at a time; each value has a matching OnGui_ method.
@@ -154,7 +157,10 @@ public class SnowboarderHud : MonoBehaviour {
 	//Public functions
 	public void StartRace()
 	{
-
+		m_TimerOn = true;
+		m_StartTime = Time.time;
+		HideBlackBand();
+		ChangeHudMode(INGAME);
 	}
 
 	/// <summary>
@@ -162,94 +168,120 @@ public class SnowboarderHud : MonoBehaviour {
 	/// </summary>
 	public void EndRace(int final_score)
 	{
-
+		m_TimerOn = false;
+		m_UserScore = final_score;
+		ShowBlackBand();
+		ChangeHudMode(RACE_FINISHED);
 	}
 
 	public void GoToScoreDisplayMode()
 	{
+		ChangeHudMode(SCORE);
+		m_DisplayedUserScore = 0;
+		m_SoundAudioSource.clip = m_ScoreLoopEndofRaceClip;
+		m_SoundAudioSource.loop = true;
+		m_SoundAudioSource.Play();
 	}
 
 	public void IncreaseTrickCount(int value)
 	{
-
+		m_StatsTrickCount += value;
 	}
 
 	public void IncreaseSpinCount(int value)
 	{
-
+		m_StatsSpinCount += value;
 	}
 
 	public void IncreaseGatesCount()
 	{
-
+		m_StatsGatesCount++;
 	}
 
 	public void SetComboMaxCount(int value)
 	{
-
+		m_StatsMaximumChainTricksCount = Math.Max(m_StatsMaximumChainTricksCount, value);
 	}
 
 	public void SetMaxJumpHeight(float value)
 	{
-
+		m_StatsMaxJumpHeight = Math.Max(m_StatsMaxJumpHeight, value);
 	}
 
 	public void AddRidingDuration(float value)
 	{
-
+		m_StatsRidingDuration += value;
+		m_StatsRidingDurationString = $"{m_StatsRidingDuration:0.0}s";
 	}
 
 	public void AddInAirDuration(float value)
 	{
+		m_StatsInAirDuration += value;
+		m_StatsInAirDurationString = $"{m_StatsInAirDuration:0.0}s";
 	}
 
 	public void AddGrindDistance(float value)
 	{
+		m_StatsGrindingDistance += value;
 	}
 
 	public void HasBeatWorldRecord(bool value)
 	{
+		m_HasBeatWorldRecord = value;
 	}
 
 	public void SetBoostStep(float value)
 	{
+		m_BoostStep = value;
 	}
 
 	public void SetMultiplicator(int index)
 	{
+		m_MultiplicatorIndex = index;
 	}
 
 	public void SetScoreToAdd(int score_to_add)
 	{
-
+		m_ScoreToAdd = score_to_add;
+		m_AlphaValue = AdviceDuration;
 	}
 
 	public void SetScore(int score)
 	{
-
+		m_UserScore = score;
 	}
 
 	public void EnterPause()
 	{
-
+		Time.timeScale = 0;
+		ChangeHudMode(PAUSE);
 	}
 
 	public void ExitPause()
 	{
+		Time.timeScale = 1;
+		ChangeHudMode(INGAME);
 	}
 	
 	public void UpdateAndRecordGhost()
 	{
-
+		var key = "LocalRecord" + m_SelectedPlayerIndex;
+		m_HasBeatLocalRecord = m_UserScore > PlayerPrefs.GetInt(key);
+		if (m_HasBeatLocalRecord)
+			PlayerPrefs.SetInt(key, m_UserScore);
+		m_GhostSendingTimer = 1;
+		ChangeHudMode(SENDING_MESSAGE);
 	}
 
 	//Black band update
 	public void ShowBlackBand()
 	{
+		m_TargetBlackBandPosition = Screen.height / 8;
 	}
 
 	public void HideBlackBand()
 	{
+		m_TargetBlackBandPosition = 0;
 	}
 
 	/// <summary>
@@ -258,66 +290,86 @@ public class SnowboarderHud : MonoBehaviour {
 	/// </summary>
 	public void ForceHideBlackBands()
 	{
+		m_TargetBlackBandPosition = m_CurrentBlackBandPosition = 0;
 	}
 
 	public void UpdateBlackBand()
 	{
+		m_CurrentBlackBandPosition = Mathf.MoveTowards(m_CurrentBlackBandPosition, m_TargetBlackBandPosition, Screen.height * Time.deltaTime);
+		HudBlackBandImage.pixelInset = new Rect(0, 0, Screen.width, m_CurrentBlackBandPosition);
 	}
 
 	public void DisplayTrickHud()
 	{
-
+		m_DisplayInterface = true;
 	}
 
 	public void HideTrickHud()
 	{
-
+		m_DisplayInterface = false;
 	}
 
 	public void DisplayBoostFX()
 	{
-
+		HudSnowImage.enabled = m_bItsMustDisplayBoostFx = true;
 	}
 
 	public void HideBoostFX()
 	{
- 
+		HudSnowImage.enabled = m_bItsMustDisplayBoostFx = false;
 	}
 
 	public void UserWantRestart()
 	{
-
+		Time.timeScale = 1;
+		Restart();
 	}
 
 	public void Restart()
 	{
+		Application.LoadLevel(Application.loadedLevelName);
 	}
 
 
 
 	public virtual void Awake()
 	{
-
-
+		m_SelectedPlayerIndex = PlayerPrefs.GetInt("SelectedPlayer");
 	}
 
 	public virtual void Start()
 	{
+		ShowBlackBand();
+		HideBoostFX();
+		ChangeHudMode(INTRO);
 	}
 
 	public virtual void Update()
 	{
+		if (m_TimerOn)
+			m_CurrentTime = Time.time - m_StartTime;
+		m_minute = (int)m_CurrentTime / 60;
+		m_second = (int)m_CurrentTime % 60;
+		m_dixieme = (int)(m_CurrentTime * 10) % 10;
+		m_DisplayedUserScore = (int)Mathf.MoveTowards(m_DisplayedUserScore, m_UserScore, 1000 * Time.deltaTime);
+		m_AlphaValue -= Time.deltaTime;
+		UpdateBlackBand();
+		if (m_HudMode == SENDING_MESSAGE && (m_GhostSendingTimer -= Time.deltaTime) <= 0)
+			GoToScoreDisplayMode();
+		if (m_bItMustExitToMenu && (m_ExitTimer -= Time.deltaTime) <= 0)
+			Application.LoadLevel("startmenu_00");
 	}
 
 	public virtual void EnterOptionsPage()
 	{
-
-
+		LoadOrSaveOptions(false);
+		ChangeHudMode(OPTIONS);
 	}
 
 	public virtual void OnGUI()
 	{
-	
+		GUI.skin = gSkin;
+		new Action[] { OnGui_Intro, OnGui_InGame, OnGui_Pause, OnGui_Options, OnGui_RaceFinished, OnGui_Score, OnGui_Win, OnGui_Lose, OnGui_ExitConfirmation, OnGui_SendingMessage }[(int)m_HudMode]();
 	}
 
 	/// <summary>
@@ -326,58 +378,133 @@ public class SnowboarderHud : MonoBehaviour {
 	/// </summary>
 	void ChangeHudMode(HUD_MODE _new_mode)
 	{
+		m_OldHudMode = m_HudMode;
+		m_HudMode = _new_mode;
+		HudPadImage.enabled = _new_mode == INGAME;
 	}
 
 	public virtual void OnGui_Intro()
 	{
-
+		GUILayout.Label("Get ready");
 	}
 
 	public virtual void OnGui_InGame()
 	{
-
+		GUILayout.Label($"Score {m_DisplayedUserScore} x{m_MultiplicatorIndex + 1} {m_minute}:{m_second:00}.{m_dixieme}");
+		if (m_DisplayInterface && m_AlphaValue > 0)
+			GUILayout.Label("+" + m_ScoreToAdd);
+		GUILayout.Label($"Boost {m_BoostStep}" + (m_bItsMustDisplayBoostFx ? " BOOST!" : ""));
+		if (Button("Pause", m_ValidateClip))
+			EnterPause();
 	}
 
 	public virtual void OnGui_Pause()
 	{
-	
+		GUILayout.Label("Pause");
+		if (Button("Resume", m_CancelClip))
+			ExitPause();
+		if (Button("Options", m_ValidateClip))
+			EnterOptionsPage();
+		RetryOrQuit();
 	}
 
 	public virtual void OnGui_Options()
 	{
-
+		GUI.changed = false;
+		m_OptionsAccelerometerToogle = GUILayout.Toggle(m_OptionsAccelerometerToogle, "Accelerometer");
+		m_OptionsVibrationToogle = GUILayout.Toggle(m_OptionsVibrationToogle, "Vibration");
+		m_OptionsSelectedLanguage = Slider("Language", m_OptionsSelectedLanguage, 1);
+		m_OptionsSoundVolumeSliderValue = Slider("Sound volume", m_OptionsSoundVolumeSliderValue, 10);
+		m_OptionsSensibilitSliderValue = Slider("Sensitivity", m_OptionsSensibilitSliderValue, 10);
+		m_OptionsMusicVolumeSliderValue = Slider("Music volume", m_OptionsMusicVolumeSliderValue, 10);
+		if (GUI.changed)
+			m_SoundAudioSource.PlayOneShot(m_SelectionChangeClip);
+		if (Button("Back", m_CancelClip))
+		{
+			LoadOrSaveOptions(true);
+			ChangeHudMode(m_OldHudMode);
+		}
 	}
 
 
 
 	public virtual void OnGui_RaceFinished()
 	{
-
+		GUILayout.Label("Race finished");
+		if (Button("Next", m_ValidateClip))
+			UpdateAndRecordGhost();
 	}
 
 	public virtual void OnGui_Score()
 	{
-
+		GUILayout.Label($"Score {m_DisplayedUserScore} tricks {m_StatsTrickCount} spins {m_StatsSpinCount} gates {m_StatsGatesCount} chain {m_StatsMaximumChainTricksCount} grind {m_StatsGrindingDistance} air {m_StatsInAirDurationString} riding {m_StatsRidingDurationString} jump {m_StatsMaxJumpHeight}");
+		if (Button("Next", m_ValidateClip))
+			ChangeHudMode(m_HasBeatWorldRecord || m_HasBeatFriendRecord || m_HasBeatLocalRecord ? WIN : LOSE);
 	}
 
 	public virtual void OnGui_Lose()
 	{
-
+		GUILayout.Label("No record");
+		RetryOrQuit();
 	}
 
 	public virtual void OnGui_Win()
 	{
-
+		GUILayout.Label("New record!");
+		RetryOrQuit();
 	}
 
 	void OnGui_SendingMessage()
 	{
-
+		GUILayout.Label("Sending...");
 	}
 
 	void OnGui_ExitConfirmation()
 	{
+		GUILayout.Label("Leave the race?");
+		if (Button("Yes", m_ValidateClip))
+		{
+			Time.timeScale = 1;
+			m_bItMustExitToMenu = true;
+			m_ExitTimer = 1.5f;
+			SendMessage("fadeOut");
+		}
+		if (Button("No", m_CancelClip))
+			ChangeHudMode(m_OldHudMode);
+	}
 
+	bool Button(string text, AudioClip clip)
+	{
+		if (!GUILayout.Button(text))
+			return false;
+		m_SoundAudioSource.PlayOneShot(clip);
+		return true;
+	}
+
+	void RetryOrQuit()
+	{
+		if (Button("Retry", m_ValidateClip))
+			UserWantRestart();
+		if (Button("Quit", m_CancelClip))
+			ChangeHudMode(EXIT_CONFIRM);
+	}
+
+	float Slider(string text, float value, float max)
+	{
+		GUILayout.Label(text);
+		return GUILayout.HorizontalSlider(value, 0, max);
+	}
+
+	void LoadOrSaveOptions(bool save)
+	{
+		foreach (var field in GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+			if (field.Name.StartsWith("m_Options"))
+			{
+				var value = Convert.ToSingle(field.GetValue(this));
+				if (save)
+					PlayerPrefs.SetFloat(field.Name, value);
+				field.SetValue(this, Convert.ChangeType(PlayerPrefs.GetFloat(field.Name, value), field.FieldType));
+			}
 	}
 
 	public virtual void Main()

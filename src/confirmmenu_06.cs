@@ -28,7 +28,7 @@ public class confirmmenu_06 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		guiAlpha = Mathf.Clamp01(guiAlpha + (isLoading ? -Time.deltaTime : Time.deltaTime));
+		guiAlpha = Mathf.MoveTowards(guiAlpha, isLoading ? 0 : 1, Time.deltaTime);
 		if (isLoading && guiAlpha == 0)
 			Application.LoadLevel("race");
 	}

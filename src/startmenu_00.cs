@@ -45,13 +45,13 @@ public class startmenu_00 : MonoBehaviour
 		var models = new[] { PlayerModel0, PlayerModel1, PlayerModel2, PlayerModel3 };
 		for (var i = 0; i < models.Length; i++)
 			models[i].gameObject.active = i == _index;
-		gPlayerName.text = models[_index].name;
+		gPlayerName.text = models[_index].gameObject.name;
 		PlayerPrefs.SetInt("SelectedPlayer", _index);
 	}
 
 	public virtual void Update()
 	{
-		guiAlpha = Mathf.Clamp01(guiAlpha + (isLoading ? -Time.deltaTime : Time.deltaTime));
+		guiAlpha = Mathf.MoveTowards(guiAlpha, isLoading ? 0 : 1, Time.deltaTime);
 		if (isLoading && guiAlpha == 0)
 			Application.LoadLevel("confirmmenu_06");
 	}

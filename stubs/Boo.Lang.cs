@@ -1,2 +1,2 @@
-// Stand-in for the Boo runtime, which no registry serves: two scripts import it and call nothing in it.
+// Stand-in for the Boo runtime, which two scripts import.
 namespace Boo.Lang { }

@@ -1,50 +1,56 @@
 using System;
 using System.IO;
-using System.Numerics;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The stand-in keeps static state, so every test is in this one class and they run one at a time.
+// One class, as the stand-in's state is static.
 public class Tests
 {
-	/// <summary>Loads a level as the example does, runs a frame for each '|'-separated line and returns what was drawn.</summary>
 	static string Play(string level, string lines)
 	{
 		var output = new StringWriter();
 		Console.SetOut(output);
-		if (level != null)
-		{
-			Time.timeScale = 1;
-			PlayerPrefs.DeleteAll();
-			Program.Load(level);
-		}
+		Time.timeScale = 1;
+		PlayerPrefs.DeleteAll();
+		Program.Load(level);
 		foreach (var line in lines.Split('|'))
 			Program.Frame(line);
 		return output.ToString();
 	}
 
-	static string Frames(int count) => new string('|', count - 1);
-
-	[Fact]
-	public void FaderStartsCoveredFadesInAndCoversAgainOnFadeOut()
+	[Theory]
+	[InlineData("startmenu_00", "||||||||||fadeOut|||||||||", "Texture 0.9.*Texture 0\n.*Texture 1\n")]
+	[InlineData("startmenu_00", "<|<|>|Play||||", "Zoe.*Tom.*Zoe.*Loading.*== confirmmenu_06")]
+	[InlineData("confirmmenu_06", "Go||", "Loading.*== race")]
+	[InlineData("confirmmenu_06", "Back", "== startmenu_00")]
+	[InlineData("race", "StartRace||||||||||||||||||||", "0:02.5")]
+	[InlineData("race", "StartRace|IncreaseTrickCount 2|IncreaseTrickCount 1|SetComboMaxCount 4|SetComboMaxCount 2|EndRace 900|Next||||||||||||||||Next|Retry|StartRace|EndRace 800|Next||||||||Next|", "Score 900 tricks 3 spins 0 gates 0 chain 4.*New record!.*No record")]
+	[InlineData("race", "StartRace||Pause|||Resume|", "0:00.2.*Resume.*0:00.3\n")]
+	[InlineData("race", "EnterPause|Options|Vibration|Sound volume|Sound volume|Back|Retry||EnterPause|Options|", "Get ready.*x. Vibration\nLanguage\n<0>\nSound volume\n<2>")]
+	[InlineData("race", "EnterPause|Quit|No|Quit|Yes||||||||||||", "No.*Resume.*Yes.*== startmenu_00")]
+	public void Draws(string level, string lines, string drawn)
 	{
-		Assert.EndsWith("fade 0.9\n", Play("startmenu_00", ""));
-		Assert.EndsWith("fade 0\n", Play(null, Frames(12)));
-		Assert.EndsWith("fade 1\n", Play(null, "fadeOut" + Frames(12)));
+		Assert.Matches("(?s)" + drawn, Play(level, lines));
 	}
 
 	[Fact]
-	public void FollowObjectStandsOnItsTargetAndWithoutOneStaysPut()
+	public void ModelsBandsAndFollowerMove()
 	{
-		Play("race", "");
-		var rider = Program.Level.Find(g => g.name == "rider").transform;
-		var camera = Program.Level.Find(g => g.name == "camera");
-		rider.position = new Vector3(1, 2, 3);
-		Play(null, "");
-		Assert.Equal(rider.position, camera.transform.position);
-		camera.GetComponent<followObject>().ah = null;
-		rider.position = Vector3.Zero;
-		Play(null, "");
-		Assert.Equal(new Vector3(1, 2, 3), camera.transform.position);
+		Play("startmenu_00", "<");
+		Assert.Equal("Zoe", Program.Level.Skip(1).Single(g => g.active).name);
+		Play("race", "||");
+		var band = Program.Level[0].GetComponent<SnowboarderHud>().HudBlackBandImage;
+		Assert.Equal(40, band.pixelInset.height);
+		var one = Program.Level[2].transform.position = new(1, 1, 1);
+		Program.Frame("StartRace");
+		Program.Frame("");
+		Assert.Equal(0, band.pixelInset.height);
+		var follower = Program.Level[1];
+		Assert.Equal(one, follower.transform.position);
+		follower.GetComponent<followObject>().ah = null;
+		Program.Level[2].transform.position = new();
+		Program.Frame("");
+		Assert.Equal(one, follower.transform.position);
 	}
 }
