@@ -35,7 +35,7 @@ public static class Program
 		if (name == "race")
 		{
 			Add<SnowboarderHud>(main);
-			Add<followObject>(New("camera")).ah = New("rider");
+			Add<followObject>(New("camera")).target = New("rider");
 		}
 		Add<Fader>(main);
 		Send("Awake", "Start");

@@ -8,7 +8,7 @@ public class followObject : MonoBehaviour
 	/// <summary>
 	/// The object this one tracks.
 	/// </summary>
-	public GameObject ah;
+	public GameObject target;
 
 	public followObject()
 	{
@@ -20,8 +20,8 @@ public class followObject : MonoBehaviour
 	/// </summary>
 	public virtual void LateUpdate()
 	{
-		if (ah != null)
-			transform.position = ah.transform.position;
+		if (target != null)
+			transform.position = target.transform.position;
 	}
 
 	public virtual void Main()

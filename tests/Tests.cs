@@ -48,7 +48,7 @@ public class Tests
 		Assert.Equal(0, band.pixelInset.height);
 		var follower = Program.Level[1];
 		Assert.Equal(one, follower.transform.position);
-		follower.GetComponent<followObject>().ah = null;
+		follower.GetComponent<followObject>().target = null;
 		Program.Level[2].transform.position = new();
 		Program.Frame("");
 		Assert.Equal(one, follower.transform.position);
