@@ -6,7 +6,7 @@ using static HUD_MODE;
 /// <summary>
 /// The HUD shows one of these screens at a time; each value has a matching OnGui_ method.
 /// </summary>
-[System.Serializable]
+[Serializable]
 public enum HUD_MODE {
 	INTRO,
 	INGAME,
@@ -21,7 +21,7 @@ public enum HUD_MODE {
 
 }
 
-[System.Serializable]
+[Serializable]
 [AddComponentMenu("Snowboarder/Player/HUD")]
 public class SnowboarderHud : MonoBehaviour {
 	public GUISkin gSkin;
